@@ -234,7 +234,7 @@ namespace FtpLib
                 s += "/";
             }
 
-            string sFtpPath = validateUri(s + sFileName.Substring(sFileName.LastIndexOf(@"\") + 1));
+            string sFtpPath = validateUri(s + sFileName.Substring(sFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1));
 
             //Получить объект Uri с именем ресурса
             Uri Target = new Uri(sFtpPath);
@@ -251,7 +251,7 @@ namespace FtpLib
             
             client.Credentials = getCredentials;
 
-            client.Headers.Add("FileName", sFileName.Substring(sFileName.LastIndexOf(@"\") + 1));
+            client.Headers.Add("FileName", sFileName.Substring(sFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1));
             client.Headers.Add("FileSize", fileInfoIn.FileSize.ToString());
             client.Headers.Add("IpAddress", FtpAddress);
 
@@ -381,7 +381,7 @@ namespace FtpLib
         public bool DownloadFile(FileInfoLib fileInfoIn)
         {
             string sFileName = fileInfoIn.DirName + fileInfoIn.FileName;
-            string sFtpPath = validateUri(fileInfoIn.PathToUpload + sFileName.Substring(sFileName.LastIndexOf(@"\") + 1));
+            string sFtpPath = validateUri(fileInfoIn.PathToUpload + sFileName.Substring(sFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1));
 
             // Объект WebClient с учётными данными
             WebClient client = new WebClient();
@@ -391,7 +391,7 @@ namespace FtpLib
             client.DownloadFileCompleted += fileDownloadComplete;
             client.DownloadProgressChanged += FileDownloadUpdate;
 
-            client.Headers.Add("FileName", sFileName.Substring(sFileName.LastIndexOf(@"\") + 1));
+            client.Headers.Add("FileName", sFileName.Substring(sFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1));
             client.Headers.Add("FileSize", fileInfoIn.FileSize.ToString());
             client.Headers.Add("IpAddress", FtpAddress);
 
@@ -484,7 +484,7 @@ namespace FtpLib
 
             if (uploadProgressEvent != null)
             {
-                uploadProgressEvent(stat.Headers["IpAddress"].ToString(), stat.Headers["FileName"].ToString(), e.ProgressPercentage);
+                uploadProgressEvent(stat.Headers["IpAddress"].ToString(), stat.Headers["FileName"].ToString(), (int)(100.0 * e.BytesSent / long.Parse(stat.Headers["FileSize"])));
             }
         }
     }

@@ -156,7 +156,7 @@ namespace FtpFriend
                 }
                 
                 fileinfo.FileName = File.Name;
-                fileinfo.DirName = File.DirectoryName + "\\";
+                fileinfo.DirName = File.DirectoryName + Path.DirectorySeparatorChar;
                 fileinfo.FileSize = File.Length;
                 fileinfo.FileType = FileInfoLib.FileTypeEnum.File;
                 fileinfo.PathToUpload = sUploadPath;
@@ -567,7 +567,7 @@ namespace FtpFriend
          
             Point pt = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
             TreeNode DestinationNode = ((TreeView)sender).GetNodeAt(pt);
-            if (!DestinationNode.ToolTipText.EndsWith("\\"))
+            if (!DestinationNode.ToolTipText.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 DestinationNode = DestinationNode.Parent;
             }   
@@ -602,7 +602,7 @@ namespace FtpFriend
             {
                 if (node.Tag == null)
                 {
-                    if (node.ToolTipText.EndsWith("\\")) { return false; } 
+                    if (node.ToolTipText.EndsWith(Path.DirectorySeparatorChar.ToString())) { return false; } 
                 }
                 else 
                 {
@@ -945,7 +945,7 @@ namespace FtpFriend
                 {
                     listNewFtpClients.Add(client);
                 }
-                else if (client.FtpAddress != sConnect)
+                else if (sConnect != "" && client.FtpAddress != sConnect)
                 {
                     listNewFtpClients.Add(client);
                 }
@@ -1164,7 +1164,7 @@ namespace FtpFriend
         {
             try
             {
-            System.Diagnostics.Process.Start("http://ftpfriend.example/FtpFriend/FtpFriendPage.htm");
+            openUrl("http://ftpfriend.example/FtpFriend/FtpFriendPage.htm");
             }
 
             catch (Exception EX)
@@ -1237,9 +1237,24 @@ namespace FtpFriend
         }
         #endregion
 
+        /// <summary>
+        /// Opens the URL through the desktop's URL handler; Mono's shell execute does not reach xdg-open.
+        /// </summary>
+        private void openUrl(string sUrl)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + sUrl + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(sUrl);
+            }
+        }
+
         private void supportMenuItem_Click(object sender, EventArgs e)
         {
-           System.Diagnostics.Process.Start("mailto:" + sSupportMail + "?Subject=(Do Not Delete#" + HelperTools.CompTools.GetCPUId() + ")");
+           openUrl("mailto:" + sSupportMail + "?Subject=(Do Not Delete#" + HelperTools.CompTools.GetCPUId() + ")");
         }
 
     }
