@@ -962,7 +962,7 @@ namespace FtpFriend
             {
                 using (StreamReader sr = new StreamReader(sGroupFileName))
                 {
-                    string[] arrString = sr.ReadToEnd().Replace("\r", "").Split('\n');
+                    string[] arrString = sr.ReadToEnd().Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                     return arrString;
                 }
             }

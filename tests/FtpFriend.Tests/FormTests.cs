@@ -26,7 +26,7 @@ namespace FtpFriend.Tests
         {
             this.server = server;
             Environment.CurrentDirectory = sWorkDir;
-            File.WriteAllText("GroupList.txt", "web\nmirrors");
+            File.WriteAllText("GroupList.txt", "web" + Environment.NewLine + "mirrors" + Environment.NewLine);
             form = new frmFtpClient();
         }
 
