@@ -6,14 +6,16 @@ namespace HelperTools
 {
     public static class Decoder
     {
-        private static readonly byte[] salt = Encoding.ASCII.GetBytes("FtpFriend.Decoder");
+        // The program's own key and IV, derived once from its passphrase.
+        private static readonly Rfc2898DeriveBytes keySource = new Rfc2898DeriveBytes("FtpFriend connection key", Encoding.ASCII.GetBytes("FtpFriend.Decoder"), 1000);
+        private static readonly byte[] key = keySource.GetBytes(32);
+        private static readonly byte[] iv = keySource.GetBytes(16);
 
         private static SymmetricAlgorithm getAlgorithm()
         {
-            Rfc2898DeriveBytes oKey = new Rfc2898DeriveBytes("FtpFriend connection key", salt, 1000);
             Aes oAes = Aes.Create();
-            oAes.Key = oKey.GetBytes(32);
-            oAes.IV = oKey.GetBytes(16);
+            oAes.Key = key;
+            oAes.IV = iv;
             return oAes;
         }
 
