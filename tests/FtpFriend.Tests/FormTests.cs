@@ -122,7 +122,8 @@ namespace FtpFriend.Tests
             Helpers.Field<DataGridView>(form, "dgTransfer").DataSource = new List<FileInfoLib> { file };
             new Thread(() => { SynchronizationContext.SetSynchronizationContext(new InOrderContext()); job(); }).Start();
 
-            Assert.True(Helpers.WaitFor(() => file.Progress == "100%" && File.Exists(Path.Combine(server.Root, "auto.bin"))));
+            TextBox txtMessage = Helpers.Field<TextBox>(form, "txtMessage");
+            Assert.True(Helpers.WaitFor(() => file.Progress == "100%" && txtMessage.Text.Contains("Uploaded auto.bin")));
             Assert.Equal(100000, new FileInfo(Path.Combine(server.Root, "auto.bin")).Length);
         }
 
