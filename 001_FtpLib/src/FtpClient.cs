@@ -327,22 +327,17 @@ namespace FtpLib
             {
                 request.Method = WebRequestMethods.Ftp.ListDirectoryDetails;
 
-                FtpWebResponse response = null;
-
-                response = (FtpWebResponse)request.GetResponse();
-
-                StreamReader reader = new StreamReader(response.GetResponseStream());
-                
-                string name = reader.ReadLine();
-
-                while (name != null)
+                using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                 {
-                    listFiles.Add(new FileInfoLib(FtpAddress, name, sDir));
-                    name = reader.ReadLine();
-                }
+                    string name = reader.ReadLine();
 
-                reader.Close();
-                response.Close();
+                    while (name != null)
+                    {
+                        listFiles.Add(new FileInfoLib(FtpAddress, name, sDir));
+                        name = reader.ReadLine();
+                    }
+                }
 
                 sError = string.Empty;
 
@@ -381,7 +376,9 @@ namespace FtpLib
         public bool DownloadFile(FileInfoLib fileInfoIn)
         {
             string sFileName = fileInfoIn.DirName + fileInfoIn.FileName;
-            string sFtpPath = validateUri(fileInfoIn.PathToUpload + sFileName.Substring(sFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1));
+            string sDir = fileInfoIn.PathToUpload;
+            if (!string.IsNullOrEmpty(sDir) && !sDir.EndsWith("/")) { sDir += "/"; }
+            string sFtpPath = validateUri(sDir + sFileName.Substring(sFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1));
 
             // Объект WebClient с учётными данными
             WebClient client = new WebClient();
@@ -413,7 +410,14 @@ namespace FtpLib
             {
                 WebClient stat = (WebClient)sender;
 
-                if (downloadCompliteEvent != null)
+                if (e.Error != null)
+                {
+                    if (errorEvent != null)
+                    {
+                        errorEvent(stat.Headers["IpAddress"].ToString(), stat.Headers["FileName"].ToString() + ": " + e.Error.Message);
+                    }
+                }
+                else if (downloadCompliteEvent != null)
                 {
                     downloadCompliteEvent(stat.Headers["IpAddress"].ToString(), stat.Headers["FileName"].ToString());
                 }
@@ -439,7 +443,7 @@ namespace FtpLib
                     downloadProgressEvent(
                         stat.Headers["IpAddress"].ToString(),
                         stat.Headers["FileName"].ToString(),
-                        (int)long.Parse(((double)e.BytesReceived / (double)long.Parse(stat.Headers["FileSize"].ToString()) * 100).ToString("#")));
+                        (int)long.Parse(((double)e.BytesReceived / (double)long.Parse(stat.Headers["FileSize"].ToString()) * 100).ToString("0")));
                 }
             }
             catch (Exception ex)
@@ -474,6 +478,7 @@ namespace FtpLib
                 {
                     errorEvent(stat.Headers["IpAddress"].ToString(), ex.Message);
                 }
+                stat.Dispose();
             }    
         }
 

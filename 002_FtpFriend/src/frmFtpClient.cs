@@ -277,6 +277,10 @@ namespace FtpFriend
                                 populateTreeView(fi, node);
                             }
                         }
+                        else
+                        {
+                            writeMessage(client.FtpAddress, message, "Error");
+                        }
                     }
                 }
             }
@@ -309,6 +313,7 @@ namespace FtpFriend
 
             client.UploadProgress +=new FtpClient.UploadProgressEvent(client_UploadProgress);
             client.UploadComplited += new FtpClient.UploadComplitedEvent(uploadDone);
+            client.OnError += new FtpClient.ErrorEvent(client_OnError);
 
             return client;
         }
@@ -328,6 +333,7 @@ namespace FtpFriend
             client.DownloadComplited -= new FtpClient.DownloadComplitedEvent(downloadDone);
             client.UploadProgress -= new FtpClient.UploadProgressEvent(client_UploadProgress);
             client.UploadComplited -= new FtpClient.UploadComplitedEvent(uploadDone);
+            client.OnError -= new FtpClient.ErrorEvent(client_OnError);
             ftpInitiated = false;
             lblHost.Text = "Connection Closed to: " + client.FtpAddress; 
             writeMessage(client.FtpAddress, "Connection Closed to: " + client.FtpAddress,"Context" );
@@ -477,7 +483,7 @@ namespace FtpFriend
                     trTread.Name = oClient.FtpAddress + count.ToString();
                     writeMessage(trTread.Name, "Reinitiating thread", "Contents");
                     System.Threading.Thread.Sleep(1000);
-                    bw.RunWorkerAsync();
+                    bw.RunWorkerAsync(trTread);
                 }
                 else
                 {
@@ -492,6 +498,19 @@ namespace FtpFriend
 
             dgTransfer.DataSource = listFile;
             dgTransfer.Refresh();
+        }
+
+        private void client_OnError(string sFtpAddress, string sMessage)
+        {
+            invokerWriteMessage = new WriteMessage(this.writeMessage);
+            if (txtMessage.InvokeRequired)
+            {
+                txtMessage.Invoke(invokerWriteMessage, new object[] { sFtpAddress, sMessage, "Error" });
+            }
+            else
+            {
+                writeMessage(sFtpAddress, sMessage, "Error");
+            }
         }
 
         private void doclient_OnError(string sFtpAddress, string sFileName, Exception sMessage)
@@ -567,6 +586,7 @@ namespace FtpFriend
          
             Point pt = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
             TreeNode DestinationNode = ((TreeView)sender).GetNodeAt(pt);
+            if (DestinationNode == null) { return; }
             if (!DestinationNode.ToolTipText.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 DestinationNode = DestinationNode.Parent;
@@ -644,7 +664,7 @@ namespace FtpFriend
         {
             Point pt = ((TreeView)trv).PointToClient(new Point(e.X, e.Y));
             TreeNode DestinationNode = ((TreeView)trv).GetNodeAt(pt);
-            if (DestinationNode.Tag != null && ((FileInfoLib)DestinationNode.Tag).FileType != FileInfoLib.FileTypeEnum.Directory)
+            if (DestinationNode != null && DestinationNode.Tag != null && ((FileInfoLib)DestinationNode.Tag).FileType != FileInfoLib.FileTypeEnum.Directory)
             {
                 DestinationNode = DestinationNode.Parent;
             }
@@ -658,6 +678,7 @@ namespace FtpFriend
 
             dgTransfer.DataSource = null;
             TreeNode DestinationNode = getDestinationNode(trvHost,e);
+            if (DestinationNode == null) { return; }
             try
             {
                 setClientInfoGrid("");
@@ -856,7 +877,7 @@ namespace FtpFriend
 
                         writeMessage(trTread.Name,"Initiating thread","Contents");
                         System.Threading.Thread.Sleep(1000);
-                        bw.RunWorkerAsync();
+                        bw.RunWorkerAsync(trTread);
                     }
                     catch
                     {
@@ -881,20 +902,21 @@ namespace FtpFriend
 
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
+            Thread oThread = (Thread)e.Argument;
             try
            {
-               trTread.Start();
+               oThread.Start();
                System.Threading.Thread.Sleep(1000);
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message + " " + trTread.Name);
+                Console.WriteLine(ex.Message + " " + oThread.Name);
             }
         }
 
         private ThreadStart startClientThread(FtpClientInfo oClient, List<FileInfoLib> listFiles)
         {
-            client = getFtpClient(oClient.FtpAddress, oClient.UserName, HelperTools.Decoder.DecryptText(oClient.UserPassword));
+            FtpClient client = getFtpClient(oClient.FtpAddress, oClient.UserName, HelperTools.Decoder.DecryptText(oClient.UserPassword));
             ThreadStart job = null;
             client.UploadFilesAsinc(listFiles);
             job = new ThreadStart(client.StartUploadFilesAsinc);

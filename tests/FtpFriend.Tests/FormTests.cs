@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using FtpLib;
@@ -120,11 +122,41 @@ namespace FtpFriend.Tests
             var job = (ThreadStart)Helpers.Call(form, "startClientThread", new[] { typeof(FtpClientInfo), typeof(List<FileInfoLib>) },
                 oClient, new List<FileInfoLib> { file });
             Helpers.Field<DataGridView>(form, "dgTransfer").DataSource = new List<FileInfoLib> { file };
-            new Thread(() => { SynchronizationContext.SetSynchronizationContext(new InOrderContext()); job(); }).Start();
+            // Each host's worker starts the thread it is handed, whatever thread was made after it.
+            var thread = new Thread(() => { SynchronizationContext.SetSynchronizationContext(new InOrderContext()); job(); });
+            typeof(frmFtpClient).GetField("trTread", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new Thread(() => { }));
+            Helpers.Call(form, "bw_DoWork", new[] { typeof(object), typeof(DoWorkEventArgs) }, null, new DoWorkEventArgs(thread));
+
+            Assert.Null(Helpers.Field<FtpClient>(form, "client")); // the manual connection is not replaced
 
             TextBox txtMessage = Helpers.Field<TextBox>(form, "txtMessage");
             Assert.True(Helpers.WaitFor(() => file.Progress == "100%" && txtMessage.Text.Contains("Uploaded auto.bin")));
             Assert.Equal(100000, new FileInfo(Path.Combine(server.Root, "auto.bin")).Length);
+        }
+
+        [Fact]
+        public void DropsBesideTheNodesOfEitherTree_DoNothing()
+        {
+            TreeViewMSL trvHost = Helpers.Field<TreeViewMSL>(form, "trvHost");
+            TreeViewMSL trvMyComputer = Helpers.Field<TreeViewMSL>(form, "trvMyComputer");
+            var hostFile = new TreeNode("readme.txt") { Tag = new FileInfoLib { FileName = "readme.txt", FileType = FileInfoLib.FileTypeEnum.File } };
+            trvHost.Nodes.Add(new TreeNode("..\\", new[] { hostFile }) { ToolTipText = "" });
+            trvHost.ToggleNode(hostFile, true);
+            var localFile = new TreeNode("GroupList.txt") { ToolTipText = Path.Combine(sWorkDir, "GroupList.txt") };
+            trvMyComputer.ToggleNode(localFile, true);
+            trvMyComputer.Nodes[0].Collapse();
+
+            Type[] drop = { typeof(object), typeof(DragEventArgs) };
+            Func<TreeView, TreeNode, DragEventArgs> besideTheNodes = (trv, node) =>
+            {
+                System.Drawing.Point pt = trv.PointToScreen(new System.Drawing.Point(trv.Width / 2, trv.Height - 10));
+                return new DragEventArgs(new DataObject(node), 0, pt.X, pt.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+            };
+            Helpers.Call(form, "trvMyComputer_DragDrop", drop, trvMyComputer, besideTheNodes(trvMyComputer, hostFile));
+            Helpers.Call(form, "trvHost_DragDrop", drop, trvHost, besideTheNodes(trvHost, localFile));
+
+            Assert.Single(trvHost.Nodes[0].Nodes);
+            Assert.Equal(string.Empty, Helpers.Field<TextBox>(form, "txtMessage").Text);
         }
 
         [Fact]

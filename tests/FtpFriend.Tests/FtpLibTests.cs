@@ -55,7 +55,7 @@ namespace FtpFriend.Tests
         }
 
         [Fact]
-        public void DownloadFile_BringsTheBytesAndRaisesDownloadComplited()
+        public void DownloadFile_BringsTheBytesAndRaisesDownloadComplited_AndOnErrorWhenItFails()
         {
             SynchronizationContext.SetSynchronizationContext(null);
             byte[] arrData = Enumerable.Range(0, 50000).Select(i => (byte)i).ToArray();
@@ -72,6 +72,21 @@ namespace FtpFriend.Tests
             Assert.True(done.WaitOne(10000));
             Assert.Equal("data.bin", sDone);
             Assert.Equal(arrData, File.ReadAllBytes(sLocalDir + "data.bin"));
+
+            // A folder given without its closing slash, then a file the server doesn't have: an error, not a completion.
+            string sError = null;
+            client.OnError += (sAddress, sMessage) => { sError = sMessage; done.Set(); };
+            done.Reset();
+            Assert.True(client.DownloadFile(new FileInfoLib { FileName = "inner.txt", FileSize = 5, DirName = sLocalDir, PathToUpload = "/a folder" }));
+            Assert.True(done.WaitOne(10000));
+            Assert.Equal("inner.txt", sDone);
+            Assert.Equal("inner", File.ReadAllText(sLocalDir + "inner.txt"));
+
+            done.Reset();
+            Assert.True(client.DownloadFile(new FileInfoLib { FileName = "missing.bin", FileSize = 5, DirName = sLocalDir, PathToUpload = "/" }));
+            Assert.True(done.WaitOne(10000));
+            Assert.Equal("inner.txt", sDone);
+            Assert.StartsWith("missing.bin: ", sError);
         }
 
         [Fact]
