@@ -16,8 +16,8 @@ namespace FtpFriend
 
     {
         FtpClient client;
-        ThreadStart  job;
-        Thread tr;
+        ThreadStart  downloadJob;
+        Thread downloadThread;
         DateTime dtStart;
         DateTime dtEnd;
 
@@ -25,8 +25,8 @@ namespace FtpFriend
         GeneralTransferDone invokerTransferDone;
         WriteMessage invokerWriteMessage;
 
-        ThreadStart trJob;
-        Thread trTread;
+        ThreadStart uploadJob;
+        Thread uploadThread;
 
         private const string sGroupFileName = "GroupList.txt";
         private const string sConnectionsFileName = "ConnectionsList.xml";
@@ -118,9 +118,9 @@ namespace FtpFriend
             {
                 downloadClientCls doClient = new downloadClientCls(this.client, file);
                 doClient.OnError += new downloadClientCls.ErrorEvent(doclient_OnError);
-                job = new ThreadStart(doClient.start);
-                tr = new Thread(job);
-                tr.Start();
+                downloadJob = new ThreadStart(doClient.start);
+                downloadThread = new Thread(downloadJob);
+                downloadThread.Start();
             }
         }
 
@@ -139,15 +139,15 @@ namespace FtpFriend
             {
                 FileInfoLib fileinfo = new FileInfoLib();
 
-                FileInfo File = new FileInfo(node.ToolTipText);
-                if (!File.Exists) { continue; }
+                FileInfo localFile = new FileInfo(node.ToolTipText);
+                if (!localFile.Exists) { continue; }
 
                 if (DestinationNode != null
                     && TreeViewMSL.Contains(DestinationNode.Nodes, node))
                 {
                     if (!autoOverwrite)
                     {
-                        var overWrite = WinControlsLib.MessageBoxEx.Show("Attention!!!", "File " + File.Name + " already exists.\n Do you want to overwrite this file?", WinControlsLib.MessageBoxEx.MessageBoxExButtons.YesNoCancelalway);
+                        var overWrite = WinControlsLib.MessageBoxEx.Show("Attention!!!", "File " + localFile.Name + " already exists.\n Do you want to overwrite this file?", WinControlsLib.MessageBoxEx.MessageBoxExButtons.YesNoCancelalway);
                         if (overWrite == WinControlsLib.MessageBoxEx.MessageBoxExResultEnum.Yesalway) { autoOverwrite = true; }
                         else if (overWrite == WinControlsLib.MessageBoxEx.MessageBoxExResultEnum.no) { continue; }
                         else if (overWrite == WinControlsLib.MessageBoxEx.MessageBoxExResultEnum.Cancel) { return null; }
@@ -155,9 +155,9 @@ namespace FtpFriend
 
                 }
                 
-                fileinfo.FileName = File.Name;
-                fileinfo.DirName = File.DirectoryName + Path.DirectorySeparatorChar;
-                fileinfo.FileSize = File.Length;
+                fileinfo.FileName = localFile.Name;
+                fileinfo.DirName = localFile.DirectoryName + Path.DirectorySeparatorChar;
+                fileinfo.FileSize = localFile.Length;
                 fileinfo.FileType = FileInfoLib.FileTypeEnum.File;
                 fileinfo.PathToUpload = sUploadPath;
                 fileinfo.FtpAddress = sFtpAddress;
@@ -183,7 +183,7 @@ namespace FtpFriend
                 initiateFtpClient(sFtpAddres, sUserName, sPassword);
 
                 string  message = string.Empty;
-                List<FileInfoLib> listOfHosts = client.GetFileList("",out  message);
+                List<FileInfoLib> listOfFiles = client.GetFileList("",out  message);
 
                 if (message != string.Empty)
                 {
@@ -202,7 +202,7 @@ namespace FtpFriend
                 }
 
 
-                return listOfHosts;
+                return listOfFiles;
 
             }
             catch
@@ -477,13 +477,13 @@ namespace FtpFriend
                     listSingleFile.Add(file);
                     BackgroundWorker bw = new BackgroundWorker();
                     bw.DoWork += new DoWorkEventHandler(bw_DoWork);
-                    trJob = startClientThread(oClient, listSingleFile);
-                    trTread = new Thread(trJob);
+                    uploadJob = startClientThread(oClient, listSingleFile);
+                    uploadThread = new Thread(uploadJob);
                     count++;
-                    trTread.Name = oClient.FtpAddress + count.ToString();
-                    writeMessage(trTread.Name, "Reinitiating thread", "Contents");
+                    uploadThread.Name = oClient.FtpAddress + count.ToString();
+                    writeMessage(uploadThread.Name, "Reinitiating thread", "Contents");
                     System.Threading.Thread.Sleep(1000);
-                    bw.RunWorkerAsync(trTread);
+                    bw.RunWorkerAsync(uploadThread);
                 }
                 else
                 {
@@ -513,9 +513,9 @@ namespace FtpFriend
             }
         }
 
-        private void doclient_OnError(string sFtpAddress, string sFileName, Exception sMessage)
+        private void doclient_OnError(string sFtpAddress, string sFileName, Exception ex)
         {
-            writeMessage(sFtpAddress, "File: " + sFileName + " " + sMessage, "Error");
+            writeMessage(sFtpAddress, "File: " + sFileName + " " + ex, "Error");
         }
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
@@ -871,13 +871,13 @@ namespace FtpFriend
 
                         BackgroundWorker bw = new BackgroundWorker();
                         bw.DoWork += new DoWorkEventHandler(bw_DoWork);
-                        trJob = startClientThread(oClient, listFiles);
-                        trTread = new Thread(trJob);
-                        trTread.Name = oClient.FtpAddress;
+                        uploadJob = startClientThread(oClient, listFiles);
+                        uploadThread = new Thread(uploadJob);
+                        uploadThread.Name = oClient.FtpAddress;
 
-                        writeMessage(trTread.Name,"Initiating thread","Contents");
+                        writeMessage(uploadThread.Name,"Initiating thread","Contents");
                         System.Threading.Thread.Sleep(1000);
-                        bw.RunWorkerAsync(trTread);
+                        bw.RunWorkerAsync(uploadThread);
                     }
                     catch
                     {
@@ -1182,7 +1182,7 @@ namespace FtpFriend
             this.Close();
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void contentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

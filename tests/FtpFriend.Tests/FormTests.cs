@@ -124,7 +124,7 @@ namespace FtpFriend.Tests
             Helpers.Field<DataGridView>(form, "dgTransfer").DataSource = new List<FileInfoLib> { file };
             // Each host's worker starts the thread it is handed, whatever thread was made after it.
             var thread = new Thread(() => { SynchronizationContext.SetSynchronizationContext(new InOrderContext()); job(); });
-            typeof(frmFtpClient).GetField("trTread", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new Thread(() => { }));
+            typeof(frmFtpClient).GetField("uploadThread", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new Thread(() => { }));
             Helpers.Call(form, "bw_DoWork", new[] { typeof(object), typeof(DoWorkEventArgs) }, null, new DoWorkEventArgs(thread));
 
             Assert.Null(Helpers.Field<FtpClient>(form, "client")); // the manual connection is not replaced
