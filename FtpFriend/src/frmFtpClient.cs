@@ -130,8 +130,7 @@ namespace FtpFriend
             bool autoOverwrite = false;
 
             dtStart = DateTime.Now;
-            List<FileInfoLib> listFiles = null; 
-            listFiles = (List<FileInfoLib>)dgTransfer.DataSource;
+            List<FileInfoLib> listFiles = (List<FileInfoLib>)dgTransfer.DataSource;
             if (listFiles == null) { listFiles = new List<FileInfoLib>(); }
             dgTransfer.DataSource = null;
 
@@ -260,7 +259,7 @@ namespace FtpFriend
             this.Cursor = Cursors.WaitCursor;
 
             string message;
-            FileInfoLib oFile = new FileInfoLib();
+            FileInfoLib oFile;
             try 
             {
                 foreach (TreeNode node in parentNode.Nodes)
@@ -662,8 +661,8 @@ namespace FtpFriend
 
         private TreeNode getDestinationNode(TreeViewMSL trv, DragEventArgs e)
         {
-            Point pt = ((TreeView)trv).PointToClient(new Point(e.X, e.Y));
-            TreeNode DestinationNode = ((TreeView)trv).GetNodeAt(pt);
+            Point pt = trv.PointToClient(new Point(e.X, e.Y));
+            TreeNode DestinationNode = trv.GetNodeAt(pt);
             if (DestinationNode != null && DestinationNode.Tag != null && ((FileInfoLib)DestinationNode.Tag).FileType != FileInfoLib.FileTypeEnum.Directory)
             {
                 DestinationNode = DestinationNode.Parent;
@@ -917,11 +916,9 @@ namespace FtpFriend
         private ThreadStart startClientThread(FtpClientInfo oClient, List<FileInfoLib> listFiles)
         {
             FtpClient client = getFtpClient(oClient.FtpAddress, oClient.UserName, HelperTools.Decoder.DecryptText(oClient.UserPassword));
-            ThreadStart job = null;
             client.UploadFilesAsinc(listFiles);
-            job = new ThreadStart(client.StartUploadFilesAsinc);
 
-            return job;
+            return new ThreadStart(client.StartUploadFilesAsinc);
         }
 
         #region - File Region -
@@ -1152,8 +1149,6 @@ namespace FtpFriend
 
         private bool validateUpload()
         {
-            string message = string.Empty;
-
             try
             {
                 List<TreeNode> ListNodes = this.trvMyComputer.SelectedNodes;

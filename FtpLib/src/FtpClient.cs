@@ -196,7 +196,6 @@ namespace FtpLib
                 sPath = "ftp://" + sPath;
             }
 
-            Uri x = new Uri(sPath);
             return sPath;
         }
 
@@ -443,7 +442,7 @@ namespace FtpLib
                     downloadProgressEvent(
                         stat.Headers["IpAddress"].ToString(),
                         stat.Headers["FileName"].ToString(),
-                        (int)long.Parse(((double)e.BytesReceived / (double)long.Parse(stat.Headers["FileSize"].ToString()) * 100).ToString("0")));
+                        (int)long.Parse(((double)e.BytesReceived / long.Parse(stat.Headers["FileSize"].ToString()) * 100).ToString("0")));
                 }
             }
             catch (Exception ex)
